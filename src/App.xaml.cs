@@ -21,8 +21,7 @@ namespace HistoryManagerDemo
         {
         }
 
-        private void Application_UnhandledException(object sender, 
-    ApplicationUnhandledExceptionEventArgs e)
+        private void Application_UnhandledException(object sender, ApplicationUnhandledExceptionEventArgs e)
         {
         }
     }
